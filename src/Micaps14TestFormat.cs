@@ -54,8 +54,8 @@ namespace renvofen.micaps3
 			}
 
 			// A token running to the end of the line is only saved when its last character is a
-			// digit. An empty line throws here.
-			if ((line[line.Length-1]>='0' && line[line.Length-1]<='9'))
+			// digit.
+			if (line.Length>0 && (line[line.Length-1]>='0' && line[line.Length-1]<='9'))
 			{
 				rst[ii]=line.Substring(startPos,line.Length-startPos);
 			    ii++;
@@ -102,11 +102,11 @@ namespace renvofen.micaps3
 				return rst;
 			}
 			
-			// Zero tokens means no header; otherwise slot 2 may be null, and Trim on it throws.
+			// Zero tokens means no header.
 			if(heards[0]=="0")
 				return rst;
 
-			if(heards[1].Trim().ToUpper()=="DIAMOND" && heards[2].Trim()=="14")
+			if(heards[1].Trim().ToUpper()=="DIAMOND" && heards[2]?.Trim()=="14")
 				rst="yes";
 		
 			return rst;

@@ -18,6 +18,8 @@ public class Micaps14TestFormatTests
 	[InlineData("diamond 4 x","no")]
 	[InlineData("diamond 140","no")]
 	[InlineData("   ","no")]
+	[InlineData("","no")]
+	[InlineData("diamond x","no")]
 	public void TestsHeader(string header,string expected)
 	{
 		Assert.Equal(expected,format.TestFormatByHeader(header));
