@@ -53,11 +53,10 @@ namespace renvofen.micaps3
 				}
 			}
 
-			// A token running to the end of the line is only saved when its last character is a
-			// digit.
-			if (line.Length>0 && (line[line.Length-1]>='0' && line[line.Length-1]<='9'))
+			// A token running to the end of the scanned characters is saved too.
+			if (appeared)
 			{
-				rst[ii]=line.Substring(startPos,line.Length-startPos);
+				rst[ii]=line.Substring(startPos,ee-startPos);
 			    ii++;
 			}
 

@@ -19,7 +19,7 @@ public class Micaps14TestFormatTests
 	[InlineData("diamond 140","no")]
 	[InlineData("   ","no")]
 	[InlineData("","no")]
-	[InlineData("diamond x","no")]
+	[InlineData("diamond ","no")]
 	public void TestsHeader(string header,string expected)
 	{
 		Assert.Equal(expected,format.TestFormatByHeader(header));
@@ -45,7 +45,8 @@ public class Micaps14TestFormatTests
 		string[] tokens=Micaps14TestFormat.ToStringArray("diamond 14,-1.5;abc\t中文 9");
 		Assert.Equal(100,tokens.Length);
 		Assert.Equal(new[]{"6","diamond","14","-1.5","abc","中文","9",null},tokens[0..8]);
-		// a token that ends the line is kept only when the line ends in a digit
-		Assert.Equal(new[]{"2","diamond","14",null},Micaps14TestFormat.ToStringArray("diamond 14 x")[0..4]);
+		Assert.Equal(new[]{"3","diamond","14","x",null},Micaps14TestFormat.ToStringArray("diamond 14 x")[0..5]);
+		// only the first 100 characters are split
+		Assert.Equal(new[]{"1",new string('1',100),null},Micaps14TestFormat.ToStringArray(new string('1',100)+" 2")[0..3]);
 	}
 }
