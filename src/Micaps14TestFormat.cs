@@ -1,5 +1,4 @@
 using System;
-using renvofen.micaps3;
 
 
 namespace renvofen.micaps3
