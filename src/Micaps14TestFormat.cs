@@ -92,19 +92,19 @@ namespace renvofen.micaps3
 		public override string TestFormatByHeader(string header)
 		{
 			string rst = "no";
-			string[] heards=ToStringArray(header);
+			string[] tokens=ToStringArray(header);
 			// Never true, since the array always has 100 slots.
-			if(heards.Length<2)
+			if(tokens.Length<2)
 			{
 				rst="no";
 				return rst;
 			}
 			
 			// Zero tokens means no header.
-			if(heards[0]=="0")
+			if(tokens[0]=="0")
 				return rst;
 
-			if(heards[1].Trim().ToUpper()=="DIAMOND" && heards[2]?.Trim()=="14")
+			if(tokens[1].Trim().ToUpper()=="DIAMOND" && tokens[2]?.Trim()=="14")
 				rst="yes";
 		
 			return rst;
