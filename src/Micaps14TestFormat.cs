@@ -75,7 +75,7 @@ namespace renvofen.micaps3
 			return "no";
 		}
 		/// <summary>
-		/// 测试VDATA的XML标志flfg是否为NMC_MICAPS_ISOLINE
+		/// 测试VDATA的XML标志flag是否为NMC_MICAPS_ISOLINE
 		/// return "yes" or "no"
 		/// </summary>
 		public override string TestFormatByXmlFlag(string xmlFlag)
